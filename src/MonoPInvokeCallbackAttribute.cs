@@ -1,0 +1,8 @@
+using System;
+
+public sealed class MonoPInvokeCallbackAttribute : System.Attribute
+{
+  public MonoPInvokeCallbackAttribute(Type type)
+  {
+  }
+}
