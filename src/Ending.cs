@@ -490,7 +490,7 @@ public class Ending : MonoBehaviour
 		if (MovieAdManager.Instance.CanPlay())
 		{
 
-			MovieAdManager.Instance.Play(OnFinished, OnFailed, OnFailed);
+			MovieAdManager.Instance.Play(OnFinished, OnFailed, OnSkipped);
 		}
 
 	}

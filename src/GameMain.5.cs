@@ -19,7 +19,7 @@ public partial class GameMain : MonoBehaviour {
             NotInputAd_Flag = true;
         }
        
-        if(NotInputAd_Flag == true)
+        if(NotInputAd_Flag == true && Input.GetMouseButtonDown(0))
         {
             NotInputAd_OnTime = Time.realtimeSinceStartup;
             NotInputAd_TimeInputFlag = true;

@@ -156,7 +156,7 @@ public class Pause : MonoBehaviour
             SingletonMonoBehaviour<MovieAdManager>.Instance.Play(
                 OnFinished,//成功時コールバック
                 OnFailed,//失敗時コールバック
-                OnFailed//キャンセル時コールバック
+                OnSkipped//キャンセル時コールバック
             );
         }
     }

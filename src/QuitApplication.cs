@@ -7,5 +7,6 @@ public class QuitApplication : MonoBehaviour
 {
     public void Quit()
     {
+        Application.Quit();
     }
 }

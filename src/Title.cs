@@ -698,7 +698,7 @@ public class Title : MonoBehaviour
 		if (SingletonMonoBehaviour<MovieAdManager>.Instance.CanPlay())
 		{
 			//戻り値実装
-			SingletonMonoBehaviour<MovieAdManager>.Instance.Play(this.OnFinished, this.OnFailed, this.OnFailed);
+			SingletonMonoBehaviour<MovieAdManager>.Instance.Play(this.OnFinished, this.OnFailed, this.OnSkipped);
 		}
 	}
 
@@ -723,8 +723,8 @@ public class Title : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Passed to Play for both remaining callbacks, so either of those outcomes increments
-	/// AnTitle_UnityAds_OnFailed.
+	/// Callback passed second to Play; it counts AnTitle_UnityAds_OnFailed and sends its running
+	/// total.
 	/// </summary>
 	private void OnFailed()
 	{
