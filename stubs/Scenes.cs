@@ -119,18 +119,20 @@ namespace StandIn
             ui.AddComponent<EventSystemChecker>();
             ui.AddComponent<DontDestroy>();
 
-            panels.menuPanel = Make("MenuPanel", ui);
+            panels.menuPanel = Art("MenuPanel", ui);
             Make("MusicVolSlider", panels.menuPanel).AddComponent<Slider>().value = 1f;
             Make("SfxVolSlider", panels.menuPanel).AddComponent<Slider>().value = 1f;
             panels.optionsPanel = Make("OptionsPanel", ui, false);
-            panels.optionsTint = Make("OptionsTint", ui, false);
-            panels.pausePanel = Make("PausePanel", ui, false);
+            panels.optionsTint = Art("OptionsTint", ui);
+            panels.optionsTint.SetActive(false);
+            panels.pausePanel = Art("PausePanel", ui);
+            panels.pausePanel.SetActive(false);
             Make("MusicVolSliderOptions", panels.pausePanel).AddComponent<Slider>().value = 1f;
             Make("SfxVolSliderOptions", panels.pausePanel).AddComponent<Slider>().value = 1f;
-            Make("ReturnTitleButton", panels.pausePanel).AddComponent<ReturnTitle>();
-            Make("QuitButton", panels.pausePanel).AddComponent<QuitApplication>();
+            Art("ReturnTitleButton", panels.pausePanel).AddComponent<ReturnTitle>();
+            Art("QuitButton", panels.pausePanel).AddComponent<QuitApplication>();
 
-            var review = Make("ReviewAsk", ui);
+            var review = Art("ReviewAsk", ui);
             Label("ReviewAskText", review, "レビューのお願い");
             Label("ReviewAskButtonYesText", review, "レビューする");
             Label("ReviewAskButtonNoText", review, "いいえ");

@@ -29,7 +29,7 @@ public static class Program
         switch (words[0])
         {
             case "tap":
-                if (!Player.Tap(words[1])) Console.WriteLine("no active object named " + words[1]);
+                if (!Player.Tap(words[1])) Console.WriteLine("nothing to tap named " + words[1]);
                 break;
             case "send":
                 object value = words.Length > 3 ? (object)float.Parse(words[3], CultureInfo.InvariantCulture) : null;

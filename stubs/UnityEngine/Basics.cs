@@ -67,6 +67,7 @@ namespace UnityEngine
     public static class Random
     {
         static System.Random source;
+        /// <summary>Values that Range hands out before the generator's own; only the tests fill it.</summary>
         internal static readonly Queue<int> next = new Queue<int>();
 
         internal static void Reset()

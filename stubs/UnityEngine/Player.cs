@@ -224,7 +224,7 @@ namespace StandIn
         }
 
         /// <summary>Presses the pointer on the active object's collider for one frame and
-        /// releases it the next; false when no active object has that name.</summary>
+        /// releases it the next; false when no active object of that name has a collider.</summary>
         public static bool Tap(string name)
         {
             var target = GameObject.Find(name);
