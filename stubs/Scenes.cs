@@ -54,9 +54,9 @@ namespace StandIn
             return go;
         }
 
-        static GameObject Art(string name, GameObject parent = null)
+        static GameObject Art(string name, GameObject parent = null, bool active = true)
         {
-            var go = Make(name, parent);
+            var go = Make(name, parent, active);
             go.AddComponent<SpriteRenderer>().sprite = new Sprite(name);
             return go;
         }
@@ -123,10 +123,8 @@ namespace StandIn
             Make("MusicVolSlider", panels.menuPanel).AddComponent<Slider>().value = 1f;
             Make("SfxVolSlider", panels.menuPanel).AddComponent<Slider>().value = 1f;
             panels.optionsPanel = Make("OptionsPanel", ui, false);
-            panels.optionsTint = Art("OptionsTint", ui);
-            panels.optionsTint.SetActive(false);
-            panels.pausePanel = Art("PausePanel", ui);
-            panels.pausePanel.SetActive(false);
+            panels.optionsTint = Art("OptionsTint", ui, false);
+            panels.pausePanel = Art("PausePanel", ui, false);
             Make("MusicVolSliderOptions", panels.pausePanel).AddComponent<Slider>().value = 1f;
             Make("SfxVolSliderOptions", panels.pausePanel).AddComponent<Slider>().value = 1f;
             Art("ReturnTitleButton", panels.pausePanel).AddComponent<ReturnTitle>();

@@ -29,13 +29,9 @@ namespace UnityEngine
 
         public Vector3(float x, float y, float z) { this.x = x; this.y = y; this.z = z; }
 
-        public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
-
         public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 
         public float magnitude { get { return (float)Math.Sqrt(x * x + y * y + z * z); } }
-
-        public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "({0:0.0}, {1:0.0}, {2:0.0})", x, y, z); }
     }
 
     public struct Quaternion
@@ -92,7 +88,6 @@ namespace UnityEngine
 
         public static float timeScale = 1f;
         public static float deltaTime { get; private set; }
-        public static float time { get { return (float)scaledTime; } }
         public static float realtimeSinceStartup { get { return (float)realTime; } }
 
         internal static void Reset() { scaledTime = realTime = 0; timeScale = 1f; deltaTime = 0; }

@@ -66,14 +66,13 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name;
-        public int buildIndex;
     }
 
     public static class SceneManager
     {
         internal static int loaded;
 
-        public static Scene GetActiveScene() { return new Scene { name = Scenes.Names[loaded], buildIndex = loaded }; }
+        public static Scene GetActiveScene() { return new Scene { name = Scenes.Names[loaded] }; }
 
         public static void LoadScene(int sceneBuildIndex) { Player.LoadLevel(sceneBuildIndex); }
 
