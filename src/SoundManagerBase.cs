@@ -37,7 +37,7 @@ where T : MonoBehaviour
     int fadeNext = -1;
     float fadeRate = 1.0f;
 
-    void Awake()
+    protected virtual void Awake()
     {
         bgmSource = gameObject.AddComponent<AudioSource>();
         bgmSource.loop = true;

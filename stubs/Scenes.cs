@@ -194,7 +194,6 @@ namespace StandIn
         static void Ending()
         {
             Make("Ending").AddComponent<global::Ending>().cam = MainCamera();
-            Sound<SoundManager>("SoundManager", "", 3, 52);
             Make("TouchManager").AddComponent<TouchManager>();
             Make("MovieAdManager").AddComponent<MovieAdManager>();
             Make("ShareManager").AddComponent<ShareManager>();

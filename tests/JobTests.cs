@@ -350,6 +350,8 @@ public class JobTests
         Assert.Equal(2, Printed("[animator] FadeImage fade"));
         Run("wait 0.7");
         Assert.Equal("Ending", Scene);
+        Run("wait 1");
+        Assert.Contains("playing bgm_2 volume 1", Player.Look());
 
         Begin();
         PlayTo("The rings");

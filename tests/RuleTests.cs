@@ -3,6 +3,7 @@
  */
 using System;
 using System.IO;
+using System.Linq;
 using StandIn;
 using UnityEngine;
 using Xunit;
@@ -136,6 +137,18 @@ public class RuleTests
         Assert.Equal(0.2f, Get<AudioSource>("SoundManager").volume);
         SoundManager.Instance.StopBGM();
         Assert.Equal(1, Printed("[sound] stop bgm_2"));
+    }
+
+    [Fact]
+    public void OneSoundManagerPlaysAcrossScenes()
+    {
+        Begin();
+        VisitGame();
+        Run("wait 11", "send UI StartButtonClicked", "wait 3");
+        Assert.Single(Player.Live.SelectMany(g => g.components.OfType<SoundManager>()));
+        Assert.Equal(1, Printed("[sound] play bgm_1 volume 1 loop"));
+        Run("tap icon_options", "send UI SetMusicLevel 0.3", "wait 0.05");
+        Assert.Contains("playing bgm_1 volume 0.3", Player.Look());
     }
 
     [Fact]
