@@ -1,7 +1,8 @@
 /*
  * Stand-in for the video-ad service (UnityEngine.Advertisements) behind MovieAdManager. An ad is
- * ready while the service runs; Show prints it and ends it as UNITY_ADS_RESULT says (Finished by
- * default, Skipped or Failed), calling the result callback as a person closing it would.
+ * ready where the service runs, on phones (UNITY_PLATFORM Android or IPhonePlayer); Show prints it
+ * and ends it as UNITY_ADS_RESULT says (Finished by default, Skipped or Failed), calling the result
+ * callback as a person closing it would.
  */
 using System;
 using StandIn;
@@ -17,7 +18,10 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        public static bool IsReady() { return true; }
+        public static bool IsReady()
+        {
+            return Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer;
+        }
 
         public static void Show(ShowOptions options)
         {

@@ -168,8 +168,8 @@ namespace StandIn
             var opening = Make("Opening");
             Tappable("Opening_jp", opening);
             Tappable("Opening_us", opening);
-            Art("Description");
-            Art("Description_en");
+            Art("Description").GetComponent<Renderer>().enabled = false;
+            Art("Description_en").GetComponent<Renderer>().enabled = false;
             Make("ItemWindow").AddComponent<CanvasRenderer>();
             foreach (var name in new[] { "ADFrame", "ClickEffect", "ReturnBtnEffect" }) Make(name);
             for (int n = 1; n <= 42; n++) Tappable("move_view_" + n, null, false);

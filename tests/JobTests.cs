@@ -95,6 +95,13 @@ public class JobTests
         Assert.Equal(2, Counts.AnTitle_OtherApp_Ads);
         Assert.False(Shown("select_Other"));
 
+        Begin();
+        Run("wait 11");
+        Rolls(1);
+        Run("send TitleManager OtherApp");
+        Assert.Equal(0, Printed("[ad] video shown, Finished") + Counts.AnTitle_UnityAds_OnFinished);
+        Assert.Equal(1, Counts.AnTitle_UnityAds);
+
         Begin("Android");
         Options.AdWaitTime_Base = 60;
         Run("wait 11", "send TitleManager OtherApp");
@@ -179,28 +186,32 @@ public class JobTests
         Begin("Android");
         Run("wait 11");
         Rolls(1);
-        Run("resume");
-        Assert.Equal(0, Counts.AnTitle_BackRetrun);
         Run("pause", "resume");
         Assert.Equal(1, Counts.AnTitle_BackGo);
         Assert.Equal(1, Counts.AnTitle_BackRetrunAd);
         Assert.Equal(1, Counts.AnTitle_BackRetrun);
         Assert.Equal(1, Printed(Interstitial));
 
-        Run("send UI StartButtonClicked", "wait 1", "pause");
+        Rolls(5, 1); // New Game's ad roll, then the return that GameMain gets as it starts
+        Run("send UI StartButtonClicked", "wait 1");
+        Assert.Equal(1, Counts.AnGameMain_BackRetrun);
+        Assert.Equal(2, Printed(Interstitial));
+        Run("pause");
         Rolls(1);
         Run("resume");
         Assert.Equal(1, Counts.AnGameMain_BackGo);
-        Assert.Equal(1, Counts.AnGameMain_BackRetrun);
-        Assert.Equal(1, Counts.AnGameMain_BackRetrunAd);
+        Assert.Equal(2, Counts.AnGameMain_BackRetrun);
+        Assert.Equal(2, Counts.AnGameMain_BackRetrunAd);
 
         Options.EndingFlag1 = true;
+        Rolls(1);
         Run("wait 1", "pause");
+        Assert.Equal(1, Counts.AnEnding_BackRetrun);
         Rolls(1);
         Run("resume");
         Assert.Equal(1, Counts.AnEnding_BackGo);
-        Assert.Equal(1, Counts.AnEnding_BackRetrun);
-        Assert.Equal(3, Printed(Interstitial));
+        Assert.Equal(2, Counts.AnEnding_BackRetrun);
+        Assert.Equal(5, Printed(Interstitial));
     }
 
     [Fact]

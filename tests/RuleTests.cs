@@ -169,7 +169,7 @@ public class RuleTests
     [Fact]
     public void VideoAdOutcomesAreCountedApart()
     {
-        Begin("LinuxPlayer", "English", null, "Skipped");
+        Begin("IPhonePlayer", "English", null, "Skipped");
         Run("wait 11");
         Rolls(1);
         Run("send TitleManager OtherApp");
@@ -180,7 +180,7 @@ public class RuleTests
         Run("send UI OptionsMoreApps");
         Assert.Equal(1, Counts.AnOptions_UnityAds_OnSkipped);
 
-        Begin("LinuxPlayer", "English", null, "Failed");
+        Begin("IPhonePlayer", "English", null, "Failed");
         Run("wait 11");
         Rolls(1);
         Run("send TitleManager OtherApp");

@@ -2,7 +2,8 @@
  * Stand-in for the Unity player: the frame loop that sends the engine's messages (Awake, OnEnable,
  * Start, Update, OnGUI, OnDisable, OnDestroy, OnApplicationPause, OnApplicationQuit,
  * OnLevelWasLoaded) by name, runs coroutines and Invoke on simulated time, destroys at the end of
- * the frame, loads scenes and prints what a person would see or hear. examples/Play and the tests
+ * the frame, loads scenes and prints what a person would see or hear. A script's exception is
+ * printed to standard error and the frame goes on, as Unity's log does. examples/Play and the tests
  * drive it.
  */
 using System;
@@ -74,12 +75,15 @@ namespace StandIn
 
         internal static void WakeBehaviour(MonoBehaviour behaviour)
         {
-            if (!behaviour.awoken)
+            bool first = !behaviour.awoken;
+            if (first)
             {
                 behaviour.awoken = true;
                 Messages.Call(behaviour, "Awake");
             }
             if (behaviour.enabled && !behaviour.destroyed) Messages.Call(behaviour, "OnEnable");
+            // as on a device, each Awake is followed by OnApplicationPause(false)
+            if (first && behaviour.enabled && !behaviour.destroyed) Messages.Call(behaviour, "OnApplicationPause", false);
         }
 
         internal static void ActiveChanged(GameObject go, bool nowActive)
@@ -142,10 +146,24 @@ namespace StandIn
         static void Step(Coroutine coroutine)
         {
             coroutines.Remove(coroutine);
-            if (coroutine.owner.destroyed || !coroutine.routine.MoveNext()) return;
+            if (coroutine.owner.destroyed || !MoveNext(coroutine.routine)) return;
             var wait = coroutine.routine.Current as WaitForSeconds;
             coroutine.resumeAt = Time.scaledTime + (wait == null ? 0 : wait.seconds);
             coroutines.Add(coroutine);
+        }
+
+        /// <summary>A coroutine's next step; one that throws is logged and ends, as in Unity.</summary>
+        static bool MoveNext(IEnumerator routine)
+        {
+            try
+            {
+                return routine.MoveNext();
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine(e);
+                return false;
+            }
         }
 
         internal static void Invoke(MonoBehaviour owner, string methodName, float delay)
@@ -303,8 +321,9 @@ namespace StandIn
             }
             catch (TargetInvocationException e)
             {
-                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
-                throw;
+                // Unity logs a script's exception and goes on with the next script and frame
+                Console.Error.WriteLine(e.InnerException);
+                return null;
             }
         }
 
