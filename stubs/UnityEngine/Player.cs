@@ -81,9 +81,10 @@ namespace StandIn
                 behaviour.awoken = true;
                 Messages.Call(behaviour, "Awake");
             }
-            if (behaviour.enabled && !behaviour.destroyed) Messages.Call(behaviour, "OnEnable");
+            if (!behaviour.enabled || behaviour.destroyed) return;
+            Messages.Call(behaviour, "OnEnable");
             // as on a device, each Awake is followed by OnApplicationPause(false)
-            if (first && behaviour.enabled && !behaviour.destroyed) Messages.Call(behaviour, "OnApplicationPause", false);
+            if (first) Messages.Call(behaviour, "OnApplicationPause", false);
         }
 
         internal static void ActiveChanged(GameObject go, bool nowActive)
