@@ -433,17 +433,16 @@ public partial class GameMain : MonoBehaviour {
     }
 
     /// <summary>
-    /// The slot is set as both selected and enlarged before Dis_ItemSelect runs. Because
-    /// ItemSelect_Flag already equals the slot, Dis_ItemSelect takes its reopen path if the window
-    /// is open and its open path if it is closed. Either way the new item ends up enlarged.
-    /// FirstItemGet_Flag stops Dis_ItemWindowRun from playing its open sound on top of the pickup
-    /// sound.
+    /// The slot is set as selected before Dis_ItemSelect runs. Because ItemSelect_Flag already
+    /// equals the slot, Dis_ItemSelect takes its reopen path if the window is open (closing the
+    /// item still enlarged there) and its open path if it is closed. Either way the new item ends
+    /// up enlarged. FirstItemGet_Flag stops Dis_ItemWindowRun from playing its open sound on top
+    /// of the pickup sound.
     /// </summary>
     void Dis_ItemGet(int ItemNumber)
     {
         ItemGet_Flag[ItemNumber] = 1;
         ItemSelect_Flag=ItemNumber;
-        ItemSelectBig_Flag = ItemNumber;
         FirstItemGet_Flag = true;
         Dis_ItemSelect(ItemNumber);
         SoundManager.Instance.PlaySE (3);
