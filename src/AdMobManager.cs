@@ -18,6 +18,7 @@ public class AdMobManager : MonoBehaviour {
 
     //インタースティシャルのインスタンス生成
     InterstitialAd interstitial;
+    BannerView bannerView;
 
     //広告リクエスト用class
     AdRequest request;
@@ -54,16 +55,23 @@ public class AdMobManager : MonoBehaviour {
     void Update () {
     }
 
+    // The banner and the interstitial go with this manager, which is remade after every
+    // interstitial and in every scene.
+    void OnDestroy () {
+        bannerView.Destroy();
+        interstitial.Destroy();
+    }
+
 
     //バナーを表示
     public void RequestBanner()
     {
 
         //ユニークなIDが入る
-        string unit_id = Android_Banner;
+        string unit_id = Application.platform == RuntimePlatform.IPhonePlayer ? Ios_Banner : Android_Banner;
 
         //バナーのインスタンスを生成
-        BannerView bannerView = new BannerView(unit_id, AdSize.Banner, AdPosition.Bottom);
+        bannerView = new BannerView(unit_id, AdSize.Banner, AdPosition.Bottom);
 
         //広告のリクエストを持つクラスのインスタンスを生成。
         request = new AdRequest.Builder().Build();
@@ -77,7 +85,7 @@ public class AdMobManager : MonoBehaviour {
     public void RequestInterstitial()
     {
         //ユニークなIDが入る
-        string unit_id = Android_Interstitial;
+        string unit_id = Application.platform == RuntimePlatform.IPhonePlayer ? Ios_Interstitial : Android_Interstitial;
 
         //インタースティシャルのインスタンスを生成
         interstitial = new InterstitialAd(unit_id);

@@ -2,7 +2,7 @@
  * Stand-in for the banner and interstitial ad service (GoogleMobileAds.Api): BannerView,
  * InterstitialAd, AdRequest with its Builder, AdSize and AdPosition. A banner shows once loaded;
  * an interstitial is loaded once LoadAd ran, and Show shows it and raises AdClosed on the next
- * frame, as a person closing it would.
+ * frame, as a person closing it would. Destroy removes either.
  */
 using System;
 using StandIn;
@@ -31,6 +31,8 @@ namespace GoogleMobileAds.Api
         public BannerView(string adUnitId, AdSize adSize, AdPosition position) { unitId = adUnitId; }
 
         public void LoadAd(AdRequest request) { Player.Print("[ad] banner " + unitId + " requested and shown"); }
+
+        public void Destroy() { Player.Print("[ad] banner " + unitId + " removed"); }
     }
 
     public class InterstitialAd
@@ -57,6 +59,10 @@ namespace GoogleMobileAds.Api
             Player.OnNextFrame(() => { if (AdClosed != null) AdClosed(this, EventArgs.Empty); });
         }
 
-        public void Destroy() { loaded = false; }
+        public void Destroy()
+        {
+            loaded = false;
+            Player.Print("[ad] interstitial " + unitId + " removed");
+        }
     }
 }

@@ -68,7 +68,8 @@ public class JobTests
         Run("wait 11");
         Rolls(1);
         Run("send UI LoadGame", "wait 1");
-        Assert.Equal(1, Printed("[ad] interstitial YOUR_ANDROID_INTERSTITIAL_ID shown"));
+        Assert.Equal(1, Printed("[ad] interstitial YOUR_IOS_INTERSTITIAL_ID shown"));
+        Assert.Equal(0, Printed("[ad] banner YOUR_ANDROID_BANNER_ID requested and shown"));
         Assert.Equal(1, Counts.AnTitle_LoadGameAd);
         Assert.Equal(1, Counts.AnTitle_LoadGame);
         Assert.True(Options.LoadGameFlag);
@@ -511,6 +512,8 @@ public class JobTests
         Assert.Equal(1, Printed("[analytics] Ad AnAdmob_InterstitialFailed=1"));
         Run("wait 0.05");
         Assert.True(first == null);
+        Assert.Equal(1, Printed("[ad] banner YOUR_ANDROID_BANNER_ID removed"));
+        Assert.Equal(2, Printed("[ad] interstitial YOUR_ANDROID_INTERSTITIAL_ID removed"));
         Run("send AdMobManager(Clone) displayInterstitial");
         Assert.Equal(2, Printed(Interstitial));
     }
