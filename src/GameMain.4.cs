@@ -206,6 +206,12 @@ public partial class GameMain : MonoBehaviour
 
     void AnalyticsSave()
     {
+        if (AnalyticsSave_Flag == true)
+        {
+            return;
+        }
+        AnalyticsSave_Flag = true;
+
         //フラグ
         //アイテム
         //入手中

@@ -153,6 +153,9 @@ public partial class GameMain : MonoBehaviour
 
     public bool DateLoad_Flag = false;
 
+    // On quit both OnApplicationQuit and OnDestroy call AnalyticsSave; it sends the progress once.
+    bool AnalyticsSave_Flag = false;
+
     public bool InputWait_Flag = false;
 
 	public bool FirstLRSwipe_Flag = false;

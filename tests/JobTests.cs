@@ -459,7 +459,7 @@ public class JobTests
         Play("From the title", "Two coins");
         Run("tap icon_options", "send QuitButton Quit");
         Assert.True(Player.Quitting);
-        Assert.Equal(2, Printed("[analytics] GameMain Prog_Item_1Pence_Flag=5"));
+        Assert.Equal(1, Printed("[analytics] GameMain Prog_Item_1Pence_Flag=5"));
     }
 
     [Fact]
