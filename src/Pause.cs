@@ -239,7 +239,7 @@ public class Pause : MonoBehaviour
                 var eventName2 = "Options";                           // イベント名
                 var args2 = new Dictionary<string, object>()
                 {
-                    { "AnOption_UnityAds", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnOptions_UnityAds },                    // パラメータ を追加
+                    { "AnOptions_UnityAds", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnOptions_UnityAds },                    // パラメータ を追加
                 };
                 Analytics.CustomEvent(eventName2, args2);
             }

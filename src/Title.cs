@@ -528,33 +528,11 @@ public class Title : MonoBehaviour
 					// Same AdMobManager lookup as the launch ad, so this relies on Awake having
 					// created the clone.
 					GameObject.Find("AdMobManager(Clone)").GetComponent<AdMobManager>().displayInterstitial();
-
-					//アナリティクス
-					SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_OtherApp_Page++;
-					//Analyticsの送信
-					Analytics.CustomEvent(
-						"Title",
-						new Dictionary<string, object>
-						{
-						{ "AnTitle_OtherApp_Page", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_OtherApp_Page },
-						}
-					);
 				}
 				//Android実行
 				else if (Application.platform == RuntimePlatform.Android)
 				{
 					GameObject.Find("AdMobManager(Clone)").GetComponent<AdMobManager>().displayInterstitial();
-
-					//アナリティクス
-					SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_OtherApp_Page++;
-					//Analyticsの送信
-					Analytics.CustomEvent(
-						"Title",
-						new Dictionary<string, object>
-						{
-						{ "AnTitle_OtherApp_Page", SingletonMonoBehaviour<AnalyticsManager>.Instance.AnTitle_OtherApp_Page },
-						}
-					);
 				}
 				else
 				{
