@@ -212,7 +212,7 @@ public class StartOptions : MonoBehaviour
 								});
 
 							// Set before Invoke, so a click that arrives before the scene loads
-							// fails the check above and goes to the else branch instead.
+							// fails the check above and does nothing.
 							OnDisStopFlag = true;
 							// The load waits for half the fade clip. A 1.2 s clip loads the scene
 							// after 0.6 s, midway through the fade.
@@ -224,10 +224,10 @@ public class StartOptions : MonoBehaviour
 							AnimatorTransitionInfo fadeTransition = GameObject.Find ("FadeImage").GetComponent<Animator> ().GetAnimatorTransitionInfo (0);
 							GameObject.Find ("FadeImage").GetComponent<Animator> ().Play (fadeTransition.nameHash, 0, 0f);
 							animColorFade.SetTrigger ("fade");
-						}else
+						}else if (changeScenes == false)
 						{
-							// Reached when changeScenes is false or a press has already set
-							// OnDisStopFlag.
+							// Reached only when changeScenes is false; a press after OnDisStopFlag
+							// was set does nothing.
 							StartGameInScene ();
 						}
 					}
@@ -301,7 +301,7 @@ public class StartOptions : MonoBehaviour
 							AnimatorTransitionInfo fadeTransition = GameObject.Find ("FadeImage").GetComponent<Animator> ().GetAnimatorTransitionInfo (0);
 							GameObject.Find ("FadeImage").GetComponent<Animator> ().Play (fadeTransition.nameHash, 0, 0f);
 							animColorFade.SetTrigger ("fade");
-						}else
+						}else if (changeScenes == false)
 						{
 							StartGameInScene ();		//Display any changes that need to be made for a standard level
 						}
