@@ -34,7 +34,9 @@ class FlashEffect : MonoBehaviour
 	void OnGUI()
 	{
 		float step = Mathf.Clamp01( Time.deltaTime * 2.0f );
-		alpha = Mathf.Clamp01( alpha - step );
+		// OnGUI runs more than once a frame; the fade steps once, on the repaint.
+		if( Event.current.type == EventType.Repaint )
+			alpha = Mathf.Clamp01( alpha - step );
 
 		GUI.color = new Color( 1f, 1f, 1f, alpha );
 		GUI.DrawTexture( new Rect( 0f, 0f, Screen.width, Screen.height ), texture );

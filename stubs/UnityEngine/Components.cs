@@ -1,8 +1,9 @@
 /*
  * Stand-in for Unity's rendering, 2D physics, animation and audio components: Renderer,
- * SpriteRenderer, CanvasRenderer, Camera, Sprite, Texture2D, GUI, Collider2D, BoxCollider2D,
- * Physics2D, Animator, AnimationClip, AudioSource and AudioClip. Nothing is drawn or played: what
- * a person would see is listed by Player.Look, and sounds started and stopped are printed.
+ * SpriteRenderer, CanvasRenderer, Camera, Sprite, Texture2D, GUI with Event and EventType,
+ * Collider2D, BoxCollider2D, Physics2D, Animator, AnimationClip, AudioSource and AudioClip. Nothing
+ * is drawn or played: what a person would see is listed by Player.Look, and sounds started and
+ * stopped are printed.
  */
 using System.Collections.Generic;
 using System.Globalization;
@@ -71,6 +72,15 @@ namespace UnityEngine
         {
             draws.Add(string.Format(CultureInfo.InvariantCulture, "GUI texture {0}x{1} alpha {2:0.00}", position.width, position.height, color.a));
         }
+    }
+
+    public enum EventType { Layout, Repaint }
+
+    public class Event
+    {
+        public static readonly Event current = new Event();
+
+        public EventType type;
     }
 
     public class Camera : Behaviour

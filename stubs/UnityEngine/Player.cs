@@ -1,10 +1,10 @@
 /*
  * Stand-in for the Unity player: the frame loop that sends the engine's messages (Awake, OnEnable,
- * Start, Update, OnGUI, OnDisable, OnDestroy, OnApplicationPause, OnApplicationQuit,
- * OnLevelWasLoaded) by name, runs coroutines and Invoke on simulated time, destroys at the end of
- * the frame, loads scenes and prints what a person would see or hear. A script's exception is
- * printed to standard error and the frame goes on, as Unity's log does. examples/Play and the tests
- * drive it.
+ * Start, Update, OnGUI twice a frame to lay out and repaint, OnDisable, OnDestroy,
+ * OnApplicationPause, OnApplicationQuit, OnLevelWasLoaded) by name, runs coroutines and Invoke on
+ * simulated time, destroys at the end of the frame, loads scenes and prints what a person would
+ * see or hear. A script's exception is printed to standard error and the frame goes on, as Unity's
+ * log does. examples/Play and the tests drive it.
  */
 using System;
 using System.Collections;
@@ -220,8 +220,12 @@ namespace StandIn
                 invokes.Remove(invoke);
                 if (!invoke.Item2.destroyed) Messages.Call(invoke.Item2, invoke.Item3);
             }
-            GUI.draws.Clear();
-            SendToAll("OnGUI");
+            foreach (var type in new[] { EventType.Layout, EventType.Repaint })
+            {
+                Event.current.type = type;
+                GUI.draws.Clear();
+                SendToAll("OnGUI");
+            }
             foreach (var o in toDestroy.ToList())
             {
                 if (o is GameObject go) Remove(go);
