@@ -78,7 +78,7 @@ public partial class GameMain : MonoBehaviour {
 									flag = true;
 									DescriptionFlag = false;
 									DescriptionObj.GetComponent<Transform>().gameObject.SetActive(false);
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 									break;
 							}
 							return;
@@ -90,7 +90,7 @@ public partial class GameMain : MonoBehaviour {
                         {
 							case "Opening_jp":
 								OPObj.GetComponent<Transform>().gameObject.SetActive(false);
-								SoundManager.Instance.PlaySE(0);
+								SoundManager.Instance.PlaySE(SE_CLICK);
 								flag = true;
 
 							    //1Ⅴ目表示
@@ -105,7 +105,7 @@ public partial class GameMain : MonoBehaviour {
 
 							case "Opening_us":
 								OPObj.GetComponent<Transform>().gameObject.SetActive(false);
-								SoundManager.Instance.PlaySE(0);
+								SoundManager.Instance.PlaySE(SE_CLICK);
 								flag = true;
 
 							    //1Ⅴ目表示
@@ -166,7 +166,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(1);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_2":
@@ -174,35 +174,35 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(2);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_3":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(3);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_4":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(4);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_5":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(5);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_6":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(6);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_7":
@@ -210,7 +210,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(7);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_8":
@@ -218,7 +218,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(8);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_9":
@@ -226,7 +226,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(9);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_10":
@@ -237,11 +237,11 @@ public partial class GameMain : MonoBehaviour {
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot(10);
 									flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 								}
 								else 
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -250,7 +250,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(11);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_12":
@@ -258,7 +258,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(12);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_13":
@@ -266,7 +266,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(13);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_14":
@@ -274,7 +274,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(14);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_15":
@@ -282,7 +282,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(15);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_16":
@@ -290,7 +290,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(16);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_17":
@@ -298,7 +298,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(17);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_18":
@@ -306,7 +306,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(18);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_19":
@@ -314,7 +314,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(19);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_20":
@@ -322,7 +322,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(20);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_21":
@@ -330,7 +330,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(21);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_22":
@@ -338,7 +338,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(22);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_23":
@@ -349,11 +349,11 @@ public partial class GameMain : MonoBehaviour {
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot(23);
 									flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 								}
 								else 
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -362,77 +362,77 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(24);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_25":
 								Change_ViewSpotInit();
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(25);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_26":
 								Change_ViewSpotInit();
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(26);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_27":
 								Change_ViewSpotInit();
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(27);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_28":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(28);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_29":
 								Change_ViewSpotInit();
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(29);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_30":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(30);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_31":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(31);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_32":
 								Change_ViewSpotInit();
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(32);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_33":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(33);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_34":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(34);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "move_view_35":
@@ -443,11 +443,11 @@ public partial class GameMain : MonoBehaviour {
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot(35);
 									flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 								}
 								else 
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 							case "move_view_36":
@@ -455,7 +455,7 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(36);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_37":
 								//6PK解決時はそもそもタップ出来なくする(タップ音はならす)
@@ -465,11 +465,11 @@ public partial class GameMain : MonoBehaviour {
 									ViewReturn2 = ViewSpot;
 									Change_ViewSpot(37);
 									flag = true;
-									SoundManager.Instance.PlaySE(5);
+									SoundManager.Instance.PlaySE(SE_KINUZURE);
 								}
 								else 
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 							case "move_view_38":
@@ -477,35 +477,35 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(38);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_39":
 								Change_ViewSpotInit();
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(39);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_40":
 								Change_ViewSpotInit();
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(40);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_41":
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(41);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "move_view_42":
 								Change_ViewSpotInit();
 								ViewReturn2 = ViewSpot;
 								Change_ViewSpot(42);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "LBtn_view_0":   
@@ -513,98 +513,98 @@ public partial class GameMain : MonoBehaviour {
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(6);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "RBtn_view_0":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(1);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "LBtn_view_1":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(0);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "RBtn_view_1":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(2);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "LBtn_view_2":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(1);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "RBtn_view_2":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(3);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "LBtn_view_3":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(2);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "RBtn_view_3":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(4);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "LBtn_view_4":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(3);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "RBtn_view_4":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(5);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "LBtn_view_5":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(4);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "RBtn_view_5":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(6);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "LBtn_view_6":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(5);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 							case "RBtn_view_6":   
 								Change_ViewSpotInit();
 								ViewReturn = ViewSpot;
 								Change_ViewSpot(0);
 								flag = true;
-								SoundManager.Instance.PlaySE(5);
+								SoundManager.Instance.PlaySE(SE_KINUZURE);
 							    break;
 
 							case "Return_view_1":   
@@ -825,7 +825,7 @@ public partial class GameMain : MonoBehaviour {
 									{
 										Obj_14_zoom7_3_EggOpenNot.GetComponent<Renderer>().enabled = true;
 									}
-							   		SoundManager.Instance.PlaySE(18);
+							   		SoundManager.Instance.PlaySE(SE_EGGOPEN);
 								}
 								else if(Prog_Gimmic_EggOpen_Flag == true && Prog_Gimmic_1Pence1_Flag == false)
 								{
@@ -840,7 +840,7 @@ public partial class GameMain : MonoBehaviour {
 									Prog_Gimmic_EggOpen_Flag = false;
 									Obj_14_zoom7_2_EggOpen.GetComponent<Renderer>().enabled = false;
 									Obj_14_zoom7_3_EggOpenNot.GetComponent<Renderer>().enabled = false;
-							   		SoundManager.Instance.PlaySE(18);
+							   		SoundManager.Instance.PlaySE(SE_EGGOPEN);
 								}
 							    break;
 
@@ -855,7 +855,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -869,7 +869,7 @@ public partial class GameMain : MonoBehaviour {
 										Obj_15_zoom8_3_DishTakeNot.GetComponent<Renderer>().enabled = true;
 
 									}
-							   		SoundManager.Instance.PlaySE(37);
+							   		SoundManager.Instance.PlaySE(SE_DISHPUT);
 								}
 								else if(Prog_Gimmic_DishTake_Flag == true && Prog_Gimmic_1Pence3_Flag == false)
 								{
@@ -881,7 +881,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -896,7 +896,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -911,7 +911,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -925,7 +925,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 						   break;
 
@@ -938,7 +938,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 						   break;
 
@@ -951,7 +951,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -964,11 +964,11 @@ public partial class GameMain : MonoBehaviour {
 									{
 										Obj_34_zoom27_2_CageRNot.GetComponent<Renderer>().enabled = true;
 									}
-							   		SoundManager.Instance.PlaySE(19);
+							   		SoundManager.Instance.PlaySE(SE_CAGEOPEN);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -981,7 +981,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -990,11 +990,11 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Prog_Gimmic_zoom2CageL = true;
 									Obj_9_zoom2_2_CageL.GetComponent<Renderer>().enabled = true;
-							   		SoundManager.Instance.PlaySE(19);
+							   		SoundManager.Instance.PlaySE(SE_CAGEOPEN);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1003,11 +1003,11 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Prog_Gimmic_zoom2CageR = true;
 									Obj_9_zoom2_2_CageR.GetComponent<Renderer>().enabled = true;
-							   		SoundManager.Instance.PlaySE(19);
+							   		SoundManager.Instance.PlaySE(SE_CAGEOPEN);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1016,11 +1016,11 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Prog_Gimmic_zoom9CageL = true;
 									Obj_16_zoom9_2_CageL.GetComponent<Renderer>().enabled = true;
-							   		SoundManager.Instance.PlaySE(19);
+							   		SoundManager.Instance.PlaySE(SE_CAGEOPEN);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1029,11 +1029,11 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Prog_Gimmic_zoom9CageR = true;
 									Obj_16_zoom9_2_CageR.GetComponent<Renderer>().enabled = true;
-							   		SoundManager.Instance.PlaySE(19);
+							   		SoundManager.Instance.PlaySE(SE_CAGEOPEN);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1042,11 +1042,11 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Prog_Gimmic_zoom26CageL = true;
 									Obj_33_zoom26_2_CageL.GetComponent<Renderer>().enabled = true;
-							   		SoundManager.Instance.PlaySE(19);
+							   		SoundManager.Instance.PlaySE(SE_CAGEOPEN);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1055,11 +1055,11 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Prog_Gimmic_zoom26CageR = true;
 									Obj_33_zoom26_2_CageR.GetComponent<Renderer>().enabled = true;
-							   		SoundManager.Instance.PlaySE(19);
+							   		SoundManager.Instance.PlaySE(SE_CAGEOPEN);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1068,18 +1068,18 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Prog_Gimmic_zoom27CageL = true;
 									Obj_34_zoom27_2_CageL.GetComponent<Renderer>().enabled = true;
-							   		SoundManager.Instance.PlaySE(19);
+							   		SoundManager.Instance.PlaySE(SE_CAGEOPEN);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "35_ArrowBoxL_Col":
 								if(Prog_Gimmic_1Pence6_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									for(var i=0;i<4;i++)
 									{
 										if(i == 3 && ArrowBoxBtn[i] != 0)
@@ -1105,14 +1105,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "35_ArrowBoxR_Col":
 								if(Prog_Gimmic_1Pence6_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									for(var i=0;i<4;i++)
 									{
 										if(i == 3 && ArrowBoxBtn[i] != 0)
@@ -1138,14 +1138,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "35_ArrowBoxS_Col":
 								if(Prog_Gimmic_1Pence6_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									for(var i=0;i<4;i++)
 									{
 										if(i == 3 && ArrowBoxBtn[i] != 0)
@@ -1171,14 +1171,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "35_ArrowBoxT_Col":
 								if(Prog_Gimmic_1Pence6_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									for(var i=0;i<4;i++)
 									{
 										if(i == 3 && ArrowBoxBtn[i] != 0)
@@ -1204,14 +1204,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 								
 							case "35_ArrowBoxB_Col":
 								if(Prog_Gimmic_1Pence6_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									for(var i=0;i<4;i++)
 									{
 										if(i == 3 && ArrowBoxBtn[i] != 0)
@@ -1237,14 +1237,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "23_Number_0":
 								if(Prog_Gimmic_1Pence7_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									TrunkBtn[0]++;
 									if(TrunkBtn[0] >= 6)
 									{
@@ -1261,14 +1261,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "23_Number_1":
 								if(Prog_Gimmic_1Pence7_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									TrunkBtn[1]++;
 									if(TrunkBtn[1] >= 6)
 									{
@@ -1285,14 +1285,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "23_Number_2":
 								if(Prog_Gimmic_1Pence7_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									TrunkBtn[2]++;
 									if(TrunkBtn[2] >= 6)
 									{
@@ -1309,14 +1309,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "23_Number_3":
 								if(Prog_Gimmic_1Pence7_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									TrunkBtn[3]++;
 									if(TrunkBtn[3] >= 6)
 									{
@@ -1333,14 +1333,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "10_Number_0":
 								if(Prog_Gimmic_1Pence8_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									RedBoxBtn[0]++;
 									if(RedBoxBtn[0] >= 8)
 									{
@@ -1357,14 +1357,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "10_Number_1":
 								if(Prog_Gimmic_1Pence8_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									RedBoxBtn[1]++;
 									if(RedBoxBtn[1] >= 8)
 									{
@@ -1381,14 +1381,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "10_Number_2":
 								if(Prog_Gimmic_1Pence8_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									RedBoxBtn[2]++;
 									if(RedBoxBtn[2] >= 8)
 									{
@@ -1405,14 +1405,14 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "10_Number_3":
 								if(Prog_Gimmic_1Pence8_Flag == false)
 								{
-									SoundManager.Instance.PlaySE(6);
+									SoundManager.Instance.PlaySE(SE_SWITCHON);
 									RedBoxBtn[3]++;
 									if(RedBoxBtn[3] >= 8)
 									{
@@ -1429,7 +1429,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1439,7 +1439,7 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Obj_13_Candle0.GetComponent<Renderer>().enabled = true;
 									CandleBtn[0] = true;
-									SoundManager.Instance.PlaySE(34);
+									SoundManager.Instance.PlaySE(SE_MATCHFIRE);
 
 									if(CandleBtn[0] == true && CandleBtn[1] == false && CandleBtn[2] == false
 									&& CandleBtn[3] == false && CandleBtn[4] == false && CandleBtn[5] == false
@@ -1458,11 +1458,11 @@ public partial class GameMain : MonoBehaviour {
 									Obj_13_Candle0.GetComponent<Renderer>().enabled = false;
 									CandleBtn[0] = false;
 									CandleCorrect = 0; 
-							   		SoundManager.Instance.PlaySE(35);
+							   		SoundManager.Instance.PlaySE(SE_MATCHOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1472,7 +1472,7 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Obj_13_Candle1.GetComponent<Renderer>().enabled = true;
 									CandleBtn[1] = true;
-									SoundManager.Instance.PlaySE(34);
+									SoundManager.Instance.PlaySE(SE_MATCHFIRE);
 
 									if(CandleBtn[0] == true && CandleBtn[1] == true && CandleBtn[2] == false
 									&& CandleBtn[3] == false && CandleBtn[4] == false && CandleBtn[5] == false
@@ -1491,11 +1491,11 @@ public partial class GameMain : MonoBehaviour {
 									Obj_13_Candle1.GetComponent<Renderer>().enabled = false;
 									CandleBtn[1] = false;
 									CandleCorrect = 0; 
-							   		SoundManager.Instance.PlaySE(35);
+							   		SoundManager.Instance.PlaySE(SE_MATCHOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1505,7 +1505,7 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Obj_13_Candle2.GetComponent<Renderer>().enabled = true;
 									CandleBtn[2] = true;
-									SoundManager.Instance.PlaySE(34);
+									SoundManager.Instance.PlaySE(SE_MATCHFIRE);
 
 									if(CandleBtn[0] == true && CandleBtn[1] == true && CandleBtn[2] == true
 									&& CandleBtn[3] == false && CandleBtn[4] == false && CandleBtn[5] == false
@@ -1524,11 +1524,11 @@ public partial class GameMain : MonoBehaviour {
 									Obj_13_Candle2.GetComponent<Renderer>().enabled = false;
 									CandleBtn[2] = false;
 									CandleCorrect = 0; 
-							   		SoundManager.Instance.PlaySE(35);
+							   		SoundManager.Instance.PlaySE(SE_MATCHOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1538,7 +1538,7 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Obj_13_Candle3.GetComponent<Renderer>().enabled = true;
 									CandleBtn[3] = true;
-									SoundManager.Instance.PlaySE(34);
+									SoundManager.Instance.PlaySE(SE_MATCHFIRE);
 
 									if(CandleBtn[0] == true && CandleBtn[1] == true && CandleBtn[2] == true
 									&& CandleBtn[3] == true && CandleBtn[4] == false && CandleBtn[5] == false
@@ -1557,11 +1557,11 @@ public partial class GameMain : MonoBehaviour {
 									Obj_13_Candle3.GetComponent<Renderer>().enabled = false;
 									CandleBtn[3] = false;
 									CandleCorrect = 0; 
-							   		SoundManager.Instance.PlaySE(35);
+							   		SoundManager.Instance.PlaySE(SE_MATCHOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1571,7 +1571,7 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Obj_13_Candle4.GetComponent<Renderer>().enabled = true;
 									CandleBtn[4] = true;
-									SoundManager.Instance.PlaySE(34);
+									SoundManager.Instance.PlaySE(SE_MATCHFIRE);
 
 									if(CandleBtn[0] == true && CandleBtn[1] == true && CandleBtn[2] == true
 									&& CandleBtn[3] == true && CandleBtn[4] == true && CandleBtn[5] == false
@@ -1590,11 +1590,11 @@ public partial class GameMain : MonoBehaviour {
 									Obj_13_Candle4.GetComponent<Renderer>().enabled = false;
 									CandleBtn[4] = false;
 									CandleCorrect = 0; 
-							   		SoundManager.Instance.PlaySE(35);
+							   		SoundManager.Instance.PlaySE(SE_MATCHOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1604,7 +1604,7 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Obj_13_Candle5.GetComponent<Renderer>().enabled = true;
 									CandleBtn[5] = true;
-									SoundManager.Instance.PlaySE(34);
+									SoundManager.Instance.PlaySE(SE_MATCHFIRE);
 
 									if(CandleBtn[0] == true && CandleBtn[1] == true && CandleBtn[2] == true
 									&& CandleBtn[3] == true && CandleBtn[4] == true && CandleBtn[5] == true
@@ -1623,11 +1623,11 @@ public partial class GameMain : MonoBehaviour {
 									Obj_13_Candle5.GetComponent<Renderer>().enabled = false;
 									CandleBtn[5] = false;
 									CandleCorrect = 0; 
-							   		SoundManager.Instance.PlaySE(35);
+							   		SoundManager.Instance.PlaySE(SE_MATCHOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1637,7 +1637,7 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Obj_13_Candle6.GetComponent<Renderer>().enabled = true;
 									CandleBtn[6] = true;
-									SoundManager.Instance.PlaySE(34);
+									SoundManager.Instance.PlaySE(SE_MATCHFIRE);
 
 									if(CandleBtn[0] == true && CandleBtn[1] == true && CandleBtn[2] == true
 									&& CandleBtn[3] == true && CandleBtn[4] == true && CandleBtn[5] == true
@@ -1656,11 +1656,11 @@ public partial class GameMain : MonoBehaviour {
 									Obj_13_Candle6.GetComponent<Renderer>().enabled = false;
 									CandleBtn[6] = false;
 									CandleCorrect = 0; 
-							   		SoundManager.Instance.PlaySE(35);
+							   		SoundManager.Instance.PlaySE(SE_MATCHOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1670,7 +1670,7 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Obj_13_Candle7.GetComponent<Renderer>().enabled = true;
 									CandleBtn[7] = true;
-									SoundManager.Instance.PlaySE(34);
+									SoundManager.Instance.PlaySE(SE_MATCHFIRE);
 
 									if(CandleBtn[0] == true && CandleBtn[1] == true && CandleBtn[2] == true
 									&& CandleBtn[3] == true && CandleBtn[4] == true && CandleBtn[5] == true
@@ -1680,8 +1680,8 @@ public partial class GameMain : MonoBehaviour {
 										CandleCorrect = 8; 
 										Prog_Gimmic_Candle_Flag = true;
 
-							   			SoundManager.Instance.PlaySE(42);
-							   			SoundManager.Instance.PlaySE(20);
+							   			SoundManager.Instance.PlaySE(SE_CLEAR);
+							   			SoundManager.Instance.PlaySE(SE_1PENCEDROP);
 
 										Obj_12_zoom5_2_1Pence.GetComponent<Renderer>().enabled = true;
 									}
@@ -1695,11 +1695,11 @@ public partial class GameMain : MonoBehaviour {
 									Obj_13_Candle7.GetComponent<Renderer>().enabled = false;
 									CandleBtn[7] = false;
 									CandleCorrect = 0; 
-							   		SoundManager.Instance.PlaySE(35);
+							   		SoundManager.Instance.PlaySE(SE_MATCHOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1714,7 +1714,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1727,7 +1727,7 @@ public partial class GameMain : MonoBehaviour {
 									&& SynthesizerBtn[6] == false && SynthesizerBtn[7] == false && SynthesizerCorrect == 0
 								)
 									{
-										SoundManager.Instance.PlaySE(5+17);
+										SoundManager.Instance.PlaySE(SE_S1);
 										SynthesizerCorrect = 1; 
 									}
 									else 
@@ -1737,7 +1737,7 @@ public partial class GameMain : MonoBehaviour {
 											SynthesizerBtn[i] = false;
 										}
 										SynthesizerCorrect = 0; 
-										SoundManager.Instance.PlaySE(41);
+										SoundManager.Instance.PlaySE(SE_SOUT);
 									}
 								}
 								else if(SynthesizerBtn[0] == true)
@@ -1747,11 +1747,11 @@ public partial class GameMain : MonoBehaviour {
 										SynthesizerBtn[i] = false;
 									}
 									SynthesizerCorrect = 0;
-							   		SoundManager.Instance.PlaySE(41);
+							   		SoundManager.Instance.PlaySE(SE_SOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1764,7 +1764,7 @@ public partial class GameMain : MonoBehaviour {
 									&& SynthesizerBtn[6] == false && SynthesizerBtn[7] == false && SynthesizerCorrect == 1
 								)
 									{
-										SoundManager.Instance.PlaySE(6+17);
+										SoundManager.Instance.PlaySE(SE_S2);
 										SynthesizerCorrect = 2; 
 									}
 									else 
@@ -1774,7 +1774,7 @@ public partial class GameMain : MonoBehaviour {
 											SynthesizerBtn[i] = false;
 										}
 										SynthesizerCorrect = 0; 
-										SoundManager.Instance.PlaySE(41);
+										SoundManager.Instance.PlaySE(SE_SOUT);
 									}
 								}
 								else if(SynthesizerBtn[1] == true)
@@ -1784,11 +1784,11 @@ public partial class GameMain : MonoBehaviour {
 										SynthesizerBtn[i] = false;
 									}
 									SynthesizerCorrect = 0;
-							   		SoundManager.Instance.PlaySE(41);
+							   		SoundManager.Instance.PlaySE(SE_SOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1801,7 +1801,7 @@ public partial class GameMain : MonoBehaviour {
 									&& SynthesizerBtn[6] == false && SynthesizerBtn[7] == false && SynthesizerCorrect == 2
 								)
 									{
-										SoundManager.Instance.PlaySE(7+17);
+										SoundManager.Instance.PlaySE(SE_S3);
 										SynthesizerCorrect = 3; 
 									}
 									else 
@@ -1811,7 +1811,7 @@ public partial class GameMain : MonoBehaviour {
 											SynthesizerBtn[i] = false;
 										}
 										SynthesizerCorrect = 0; 
-										SoundManager.Instance.PlaySE(41);
+										SoundManager.Instance.PlaySE(SE_SOUT);
 									}
 								}
 								else if(SynthesizerBtn[2] == true)
@@ -1821,11 +1821,11 @@ public partial class GameMain : MonoBehaviour {
 										SynthesizerBtn[i] = false;
 									}
 									SynthesizerCorrect = 0;
-							   		SoundManager.Instance.PlaySE(41);
+							   		SoundManager.Instance.PlaySE(SE_SOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1838,7 +1838,7 @@ public partial class GameMain : MonoBehaviour {
 									&& SynthesizerBtn[6] == false && SynthesizerBtn[7] == false && SynthesizerCorrect == 3
 								)
 									{
-										SoundManager.Instance.PlaySE(8+17);
+										SoundManager.Instance.PlaySE(SE_S4);
 										SynthesizerCorrect = 4; 
 									}
 									else 
@@ -1848,7 +1848,7 @@ public partial class GameMain : MonoBehaviour {
 											SynthesizerBtn[i] = false;
 										}
 										SynthesizerCorrect = 0; 
-										SoundManager.Instance.PlaySE(41);
+										SoundManager.Instance.PlaySE(SE_SOUT);
 									}
 								}
 								else if(SynthesizerBtn[3] == true)
@@ -1858,11 +1858,11 @@ public partial class GameMain : MonoBehaviour {
 										SynthesizerBtn[i] = false;
 									}
 									SynthesizerCorrect = 0;
-							   		SoundManager.Instance.PlaySE(41);
+							   		SoundManager.Instance.PlaySE(SE_SOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1875,7 +1875,7 @@ public partial class GameMain : MonoBehaviour {
 									&& SynthesizerBtn[6] == false && SynthesizerBtn[7] == false && SynthesizerCorrect == 4
 								)
 									{
-										SoundManager.Instance.PlaySE(9+17);
+										SoundManager.Instance.PlaySE(SE_S5);
 										SynthesizerCorrect = 5; 
 									}
 									else 
@@ -1885,7 +1885,7 @@ public partial class GameMain : MonoBehaviour {
 											SynthesizerBtn[i] = false;
 										}
 										SynthesizerCorrect = 0; 
-										SoundManager.Instance.PlaySE(41);
+										SoundManager.Instance.PlaySE(SE_SOUT);
 									}
 								}
 								else if(SynthesizerBtn[4] == true)
@@ -1895,11 +1895,11 @@ public partial class GameMain : MonoBehaviour {
 										SynthesizerBtn[i] = false;
 									}
 									SynthesizerCorrect = 0;
-							   		SoundManager.Instance.PlaySE(41);
+							   		SoundManager.Instance.PlaySE(SE_SOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1912,7 +1912,7 @@ public partial class GameMain : MonoBehaviour {
 									&& SynthesizerBtn[6] == false && SynthesizerBtn[7] == false && SynthesizerCorrect == 5
 								)
 									{
-										SoundManager.Instance.PlaySE(10+17);
+										SoundManager.Instance.PlaySE(SE_S6);
 										SynthesizerCorrect = 6; 
 									}
 									else 
@@ -1922,7 +1922,7 @@ public partial class GameMain : MonoBehaviour {
 											SynthesizerBtn[i] = false;
 										}
 										SynthesizerCorrect = 0; 
-										SoundManager.Instance.PlaySE(41);
+										SoundManager.Instance.PlaySE(SE_SOUT);
 									}
 								}
 								else if(SynthesizerBtn[5] == true)
@@ -1932,11 +1932,11 @@ public partial class GameMain : MonoBehaviour {
 										SynthesizerBtn[i] = false;
 									}
 									SynthesizerCorrect = 0;
-							   		SoundManager.Instance.PlaySE(41);
+							   		SoundManager.Instance.PlaySE(SE_SOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1949,7 +1949,7 @@ public partial class GameMain : MonoBehaviour {
 									&& SynthesizerBtn[6] == true && SynthesizerBtn[7] == false && SynthesizerCorrect == 6
 								)
 									{
-										SoundManager.Instance.PlaySE(11+17);
+										SoundManager.Instance.PlaySE(SE_S7);
 										SynthesizerCorrect = 7; 
 									}
 									else 
@@ -1959,7 +1959,7 @@ public partial class GameMain : MonoBehaviour {
 											SynthesizerBtn[i] = false;
 										}
 										SynthesizerCorrect = 0; 
-										SoundManager.Instance.PlaySE(41);
+										SoundManager.Instance.PlaySE(SE_SOUT);
 									}
 								}
 								else if(SynthesizerBtn[6] == true)
@@ -1969,11 +1969,11 @@ public partial class GameMain : MonoBehaviour {
 										SynthesizerBtn[i] = false;
 									}
 									SynthesizerCorrect = 0;
-							   		SoundManager.Instance.PlaySE(41);
+							   		SoundManager.Instance.PlaySE(SE_SOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -1986,12 +1986,12 @@ public partial class GameMain : MonoBehaviour {
 									&& SynthesizerBtn[6] == true && SynthesizerBtn[7] == true && SynthesizerCorrect == 7
 									&& Prog_Gimmic_Synthesizer_Flag == false)
 									{
-										SoundManager.Instance.PlaySE(12+17);
+										SoundManager.Instance.PlaySE(SE_S8);
 										SynthesizerCorrect = 8; 
 
 										Prog_Gimmic_Synthesizer_Flag = true;
 
-							   			SoundManager.Instance.PlaySE(20);
+							   			SoundManager.Instance.PlaySE(SE_1PENCEDROP);
 										Obj_28_zoom21_2_1Pence.GetComponent<Renderer>().enabled = true;
 										Debug.Log("シンセクリア");
 									}
@@ -2002,7 +2002,7 @@ public partial class GameMain : MonoBehaviour {
 											SynthesizerBtn[i] = false;
 										}
 										SynthesizerCorrect = 0; 
-										SoundManager.Instance.PlaySE(41);
+										SoundManager.Instance.PlaySE(SE_SOUT);
 									}
 								}
 								else if(SynthesizerBtn[7] == true)
@@ -2012,11 +2012,11 @@ public partial class GameMain : MonoBehaviour {
 										SynthesizerBtn[i] = false;
 									}
 									SynthesizerCorrect = 0;
-							   		SoundManager.Instance.PlaySE(41);
+							   		SoundManager.Instance.PlaySE(SE_SOUT);
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2031,7 +2031,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2075,7 +2075,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2119,7 +2119,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2162,7 +2162,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2205,7 +2205,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2249,7 +2249,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2292,7 +2292,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2335,7 +2335,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2379,7 +2379,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2399,8 +2399,8 @@ public partial class GameMain : MonoBehaviour {
 
 										Prog_Gimmic_Drum_Flag = true;
 
-							   			SoundManager.Instance.PlaySE(17);
-							   			SoundManager.Instance.PlaySE(42);
+							   			SoundManager.Instance.PlaySE(SE_1PENCEPUT);
+							   			SoundManager.Instance.PlaySE(SE_CLEAR);
 
 										Obj_30_zoom23_2_1Pence.GetComponent<Renderer>().enabled = true;
 										Debug.Log("ドラムクリア");
@@ -2430,7 +2430,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2445,7 +2445,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2464,7 +2464,7 @@ public partial class GameMain : MonoBehaviour {
 									}
 
 									Prog_Gimmic_1PencePut_Flag++;
-							   		SoundManager.Instance.PlaySE(17);
+							   		SoundManager.Instance.PlaySE(SE_1PENCEPUT);
 
 									switch(Prog_Gimmic_1PencePut_Flag)
 									{
@@ -2508,8 +2508,8 @@ public partial class GameMain : MonoBehaviour {
 
 									if(Prog_Gimmic_1PencePut_Flag >= 12)
 									{
-										SoundManager.Instance.PlaySE(42);
-							   			SoundManager.Instance.PlaySE(21);
+										SoundManager.Instance.PlaySE(SE_CLEAR);
+							   			SoundManager.Instance.PlaySE(SE_6PENCEDROP);
 										Obj_18_zoom11_2_6Pence1.GetComponent<Renderer>().enabled = true;
 										Obj_18_zoom11_2_6Pence2.GetComponent<Renderer>().enabled = true;
 										Obj_3_base3_2_6Pence1.GetComponent<Renderer>().enabled = true;
@@ -2518,7 +2518,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2543,7 +2543,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2568,7 +2568,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2580,9 +2580,9 @@ public partial class GameMain : MonoBehaviour {
 								{
 									Prog_Gimmic_6PenceHeeled_Flag = true;
 									Obj_39_zoom32_2_6PencePut.GetComponent<Renderer>().enabled = true;
-							   		SoundManager.Instance.PlaySE(36);
-							   		SoundManager.Instance.PlaySE(39);
-							   		SoundManager.Instance.PlaySE(42);
+							   		SoundManager.Instance.PlaySE(SE_6PENCEPUT_HE);
+							   		SoundManager.Instance.PlaySE(SE_SCALEOPEN);
+							   		SoundManager.Instance.PlaySE(SE_CLEAR);
 									Obj_11_zoom4_2_ScaleOpen.GetComponent<Renderer>().enabled = true;
 									Obj_39_zoom32_2_ScaleOpen.GetComponent<Renderer>().enabled = true;
 									if(Prog_Gimmic_6PenceHeeled_Flag == true
@@ -2622,7 +2622,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2655,7 +2655,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2669,7 +2669,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
@@ -2701,13 +2701,13 @@ public partial class GameMain : MonoBehaviour {
 								}
 								else
 								{
-									SoundManager.Instance.PlaySE(0);
+									SoundManager.Instance.PlaySE(SE_CLICK);
 								}
 							    break;
 
 							case "40_zoom33_SmartPhone_Col":
 								Prog_Gimmic_SmartPhone1_Flag++;
-						   		SoundManager.Instance.PlaySE(30);
+						   		SoundManager.Instance.PlaySE(SE_SMARTPHONE);
 								if(Prog_Gimmic_SmartPhone1_Flag == 1)
 								{
 									Obj_40_zoom33_2.GetComponent<Renderer>().enabled = true;
@@ -2728,7 +2728,7 @@ public partial class GameMain : MonoBehaviour {
 
 							case "38_zoom31_SmartPhone_Col":
 								Prog_Gimmic_SmartPhone2_Flag++;
-						   		SoundManager.Instance.PlaySE(30);
+						   		SoundManager.Instance.PlaySE(SE_SMARTPHONE);
 								if(Prog_Gimmic_SmartPhone2_Flag == 1)
 								{
 									Obj_38_zoom31_2.GetComponent<Renderer>().enabled = true;
@@ -2799,7 +2799,7 @@ public partial class GameMain : MonoBehaviour {
 														Prog_Gimmic_RingPutNumber_Flag++;
 
 														obj.GetComponent<Renderer>().enabled = true;
-														SoundManager.Instance.PlaySE(38);
+														SoundManager.Instance.PlaySE(SE_RINGPUT);
 
 														if(Prog_Gimmic_Ring1_Flag == true && Prog_Gimmic_Ring2_Flag == true)
 														{
@@ -2842,7 +2842,7 @@ public partial class GameMain : MonoBehaviour {
 								}
 								}
 
-								SoundManager.Instance.PlaySE(0);
+								SoundManager.Instance.PlaySE(SE_CLICK);
 								break;
 							}
                         	}
@@ -2850,7 +2850,7 @@ public partial class GameMain : MonoBehaviour {
                     else if(DescriptionFlag == false)
                     {
                         //反応しないタップ時にタップ音を入れる
-                        SoundManager.Instance.PlaySE(0);
+                        SoundManager.Instance.PlaySE(SE_CLICK);
                     }
                 }
                 else
@@ -2885,7 +2885,7 @@ public partial class GameMain : MonoBehaviour {
 									if(o == ItemSelectBig_Flag && colliderArr[i].name == "itemget"+o)
                     				{
 										flag2 = true;
-									   SoundManager.Instance.PlaySE(0);
+									   SoundManager.Instance.PlaySE(SE_CLICK);
 										Debug.Log("なにもない:" + colliderArr[i].name+"　だびでああ:"+o);
 										break;
                     				}

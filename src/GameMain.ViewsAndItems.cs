@@ -28,7 +28,7 @@ public partial class GameMain : MonoBehaviour {
         // Set before the first yield so that the input handlers checking this flag ignore taps
         // while the coroutine waits.
         InputWait_Flag=true;
-        SoundManager.Instance.PlaySE(10);
+        SoundManager.Instance.PlaySE(SE_LBOX1OPEN);
         yield return new WaitForSeconds(1.5f);
         Obj_6_base6_2_ArrowBoxOpen.GetComponent<Renderer>().enabled = true;
         // Once this is true, Change_ViewSpotInit stops clearing ArrowBoxBtn when view 35 is left,
@@ -58,7 +58,7 @@ public partial class GameMain : MonoBehaviour {
     IEnumerator TrunkClear()
     {
         InputWait_Flag=true;
-        SoundManager.Instance.PlaySE(8);
+        SoundManager.Instance.PlaySE(SE_R2BOXOPEN);
         yield return new WaitForSeconds(1.0f);
         Obj_3_base3_2_TrunkOpen.GetComponent<Renderer>().enabled = true;
         Obj_21_zoom14_2_TrunkOpen.GetComponent<Renderer>().enabled = true;
@@ -80,7 +80,7 @@ public partial class GameMain : MonoBehaviour {
     IEnumerator RedBoxClear()
     {
         InputWait_Flag=true;
-        SoundManager.Instance.PlaySE(31);
+        SoundManager.Instance.PlaySE(SE_REDBOXOPEN);
         yield return new WaitForSeconds(0.75f);
         Obj_1_base1_2_RedBoxOpen.GetComponent<Renderer>().enabled = true;
         Prog_Gimmic_1Pence8_Flag=true;
@@ -99,7 +99,7 @@ public partial class GameMain : MonoBehaviour {
     {
         //　梨切る
         InputWait_Flag=true;
-        SoundManager.Instance.PlaySE(40);
+        SoundManager.Instance.PlaySE(SE_PEARCUT);
         yield return new WaitForSeconds( 0.5f );
         // The slot is looked up by object name, so a scene object named itemget2 must exist; it
         // shows sprite 2 through the following 1 s wait.
@@ -131,11 +131,11 @@ public partial class GameMain : MonoBehaviour {
         Prog_Gimmic_6PencePocket_Flag=true;
 
         Obj_37_zoom30_2_6PencePut.GetComponent<Renderer>().enabled = true;
-        SoundManager.Instance.PlaySE(36);
+        SoundManager.Instance.PlaySE(SE_6PENCEPUT_HE);
 
         yield return new WaitForSeconds(0.5f);
         // 6ペニー入れる鈴の音
-        SoundManager.Instance.PlaySE(32);
+        SoundManager.Instance.PlaySE(SE_6PENCEPUT_PO);
         Obj_37_zoom30_2_6PencePut.GetComponent<Renderer>().enabled = false;
         // With the heeled flag set, slot 1 is emptied and deselected. Otherwise slot 1 depends on
         // the two coin flags: both held shows sprite 1, exactly one held empties the slot, and
@@ -160,8 +160,8 @@ public partial class GameMain : MonoBehaviour {
 
         // The ring case opens only after this second wait, about 1.5 s after the coin was put in.
         yield return new WaitForSeconds(1.0f);
-        SoundManager.Instance.PlaySE(33);
-        SoundManager.Instance.PlaySE(42);
+        SoundManager.Instance.PlaySE(SE_RINGCASEOPEN);
+        SoundManager.Instance.PlaySE(SE_CLEAR);
 
         Obj_36_zoom29_2_RingCaseOpen.GetComponent<Renderer>().enabled = true;
 
@@ -182,7 +182,7 @@ public partial class GameMain : MonoBehaviour {
         InputWait_Flag=true;
         Prog_Gimmic_DoorOpen_Flag=true;
 
-        SoundManager.Instance.PlaySE(13);
+        SoundManager.Instance.PlaySE(SE_DOOROPEN);
         yield return new WaitForSeconds(0.9f);
         ReturnView();
         Obj_7_zoom0_3.GetComponent<Renderer>().enabled = true;
@@ -201,7 +201,7 @@ public partial class GameMain : MonoBehaviour {
         InputWait_Flag=true;
         Prog_Gimmic_HiddenRopeLadder_Flag=true;
 
-        SoundManager.Instance.PlaySE(16);
+        SoundManager.Instance.PlaySE(SE_SLIDINGOPEN);
         yield return new WaitForSeconds(1.0f);
         Obj_41_zoom34_2_RopeLadder.GetComponent<Renderer>().enabled = true;
         // Two calls unwind both return levels: the first uses ViewReturn2 if it is set, the second
@@ -233,13 +233,13 @@ public partial class GameMain : MonoBehaviour {
             Prog_Gimmic_EggOpen_Flag=false;
             Obj_14_zoom7_2_EggOpen.GetComponent<Renderer>().enabled = false;
             Obj_14_zoom7_3_EggOpenNot.GetComponent<Renderer>().enabled = false;
-            SoundManager.Instance.PlaySE (18);
+            SoundManager.Instance.PlaySE (SE_EGGOPEN);
         }
         if (ViewSpot == 15 && Prog_Gimmic_DishTake_Flag) {
             Prog_Gimmic_DishTake_Flag=false;
             Obj_15_zoom8_2_DishTake.GetComponent<Renderer>().enabled = false;
             Obj_15_zoom8_3_DishTakeNot.GetComponent<Renderer>().enabled = false;
-            SoundManager.Instance.PlaySE (37);
+            SoundManager.Instance.PlaySE (SE_DISHPUT);
         }
         if (ViewSpot == 34 && Prog_Gimmic_zoom27CageR) {
             Prog_Gimmic_zoom27CageR=false;
@@ -250,42 +250,42 @@ public partial class GameMain : MonoBehaviour {
             if (Prog_Item_Drumstick_Flag) {
                 Obj_34_zoom27_2_CageRNotClose.GetComponent<Renderer>().enabled = true;
             }
-            SoundManager.Instance.PlaySE (19);
+            SoundManager.Instance.PlaySE (SE_CAGEOPEN);
         }
         if (ViewSpot == 9 && Prog_Gimmic_zoom2CageL) {
             Prog_Gimmic_zoom2CageL=false;
             Obj_9_zoom2_2_CageL.GetComponent<Renderer>().enabled = false;
-            SoundManager.Instance.PlaySE (19);
+            SoundManager.Instance.PlaySE (SE_CAGEOPEN);
         }
         if (ViewSpot == 9 && Prog_Gimmic_zoom2CageR) {
             Prog_Gimmic_zoom2CageR=false;
             Obj_9_zoom2_2_CageR.GetComponent<Renderer>().enabled = false;
-            SoundManager.Instance.PlaySE (19);
+            SoundManager.Instance.PlaySE (SE_CAGEOPEN);
         }
         if (ViewSpot == 16 && Prog_Gimmic_zoom9CageL) {
             Prog_Gimmic_zoom9CageL=false;
             Obj_16_zoom9_2_CageL.GetComponent<Renderer>().enabled = false;
-            SoundManager.Instance.PlaySE (19);
+            SoundManager.Instance.PlaySE (SE_CAGEOPEN);
         }
         if (ViewSpot == 16 && Prog_Gimmic_zoom9CageR) {
             Prog_Gimmic_zoom9CageR=false;
             Obj_16_zoom9_2_CageR.GetComponent<Renderer>().enabled = false;
-            SoundManager.Instance.PlaySE (19);
+            SoundManager.Instance.PlaySE (SE_CAGEOPEN);
         }
         if (ViewSpot == 33 && Prog_Gimmic_zoom26CageL) {
             Prog_Gimmic_zoom26CageL=false;
             Obj_33_zoom26_2_CageL.GetComponent<Renderer>().enabled = false;
-            SoundManager.Instance.PlaySE (19);
+            SoundManager.Instance.PlaySE (SE_CAGEOPEN);
         }
         if (ViewSpot == 33 && Prog_Gimmic_zoom26CageR) {
             Prog_Gimmic_zoom26CageR=false;
             Obj_33_zoom26_2_CageR.GetComponent<Renderer>().enabled = false;
-            SoundManager.Instance.PlaySE (19);
+            SoundManager.Instance.PlaySE (SE_CAGEOPEN);
         }
         if (ViewSpot == 34 && Prog_Gimmic_zoom27CageL) {
             Prog_Gimmic_zoom27CageL=false;
             Obj_34_zoom27_2_CageL.GetComponent<Renderer>().enabled = false;
-            SoundManager.Instance.PlaySE (19);
+            SoundManager.Instance.PlaySE (SE_CAGEOPEN);
         }
 
         // Arrow inputs are cleared only while the box is unsolved.
@@ -313,7 +313,7 @@ public partial class GameMain : MonoBehaviour {
             Obj_13_Candle5.GetComponent<Renderer>().enabled = false;
             Obj_13_Candle6.GetComponent<Renderer>().enabled = false;
             Obj_13_Candle7.GetComponent<Renderer>().enabled = false;
-            if (Flag) SoundManager.Instance.PlaySE (35);
+            if (Flag) SoundManager.Instance.PlaySE (SE_MATCHOUT);
         }
         // The synthesizer and drum sequences are always cleared on leaving, silently, and their
         // progress counters restart at 0.
@@ -402,14 +402,14 @@ public partial class GameMain : MonoBehaviour {
         if (ViewSpot == 38 && Prog_Gimmic_SmartPhone2_Flag >= 1){
             Prog_Gimmic_SmartPhone2_Flag=0;
             // テレメ
-            SoundManager.Instance.PlaySE (30);
+            SoundManager.Instance.PlaySE (SE_SMARTPHONE);
             Obj_38_zoom31_2.GetComponent<Renderer>().enabled = false;
             Obj_38_zoom31_3.GetComponent<Renderer>().enabled = false;
         }
         if (ViewSpot == 40 && Prog_Gimmic_SmartPhone1_Flag >= 1){
             Prog_Gimmic_SmartPhone1_Flag=0;
             // テレメ
-            SoundManager.Instance.PlaySE (30);
+            SoundManager.Instance.PlaySE (SE_SMARTPHONE);
             Obj_40_zoom33_2.GetComponent<Renderer>().enabled = false;
             Obj_40_zoom33_3.GetComponent<Renderer>().enabled = false;
         }
@@ -445,7 +445,7 @@ public partial class GameMain : MonoBehaviour {
         ItemSelect_Flag=ItemNumber;
         FirstItemGet_Flag = true;
         Dis_ItemSelect(ItemNumber);
-        SoundManager.Instance.PlaySE (3);
+        SoundManager.Instance.PlaySE (SE_ITEMGET);
     }
 
     void OnSwipe( object sender, CustomInputEventArgs e )
@@ -497,7 +497,7 @@ public partial class GameMain : MonoBehaviour {
         if (S.ToString() == "Bottom") {
             Debug.Log ("aaa");
             ViewSpot = 0;
-            SoundManager.Instance.PlaySE (1);
+            SoundManager.Instance.PlaySE (SE_VIEWCHANGE);
             Change_ViewSpot ( ViewSpot );
         } else {
             if (ViewReturn != -1) {
@@ -525,7 +525,7 @@ public partial class GameMain : MonoBehaviour {
             ViewReturn = -1;
         }
         Change_ViewSpot ( ViewSpot );
-        SoundManager.Instance.PlaySE(5);
+        SoundManager.Instance.PlaySE(SE_KINUZURE);
 
     }
 
@@ -541,7 +541,7 @@ public partial class GameMain : MonoBehaviour {
             if (ItemGet_Flag[IG_Flag]!=0){
                 if (ItemSelect_Flag!=IG_Flag){
                     ItemSelect_Flag=IG_Flag;
-                    SoundManager.Instance.PlaySE (2);
+                    SoundManager.Instance.PlaySE (SE_ITEMSELECT);
                     Debug.Log("アイテム拡大中の選択アイテム:" + ItemSelect_Flag);
                     // Unselected slots are dimmed to 37% alpha.
                     for (int i = 0; i<6; i++){
@@ -573,7 +573,7 @@ public partial class GameMain : MonoBehaviour {
             }else{
                 if (ItemGet_Flag[IG_Flag]!=0){
                     ItemSelect_Flag=IG_Flag;
-                    SoundManager.Instance.PlaySE (2);
+                    SoundManager.Instance.PlaySE (SE_ITEMSELECT);
                     Debug.Log("選択アイテム:" + ItemSelect_Flag);
                     for (int i = 0; i<6; i++){
                         ItemGets[i].GetComponent<SpriteRenderer>().color=new Color(1.0f, 1.0f, 1.0f, 0.37f);
@@ -594,7 +594,7 @@ public partial class GameMain : MonoBehaviour {
         // The open sound is skipped whenever FirstItemGet_Flag is set, which Dis_ItemGet does
         // before opening.
         if (!FirstItemGet_Flag) {
-            SoundManager.Instance.PlaySE (0);
+            SoundManager.Instance.PlaySE (SE_CLICK);
         }
 
         for (int i = 0; i<6; i++){
@@ -624,7 +624,7 @@ public partial class GameMain : MonoBehaviour {
         }
         // The silencing flag works once: it is reset right after being checked.
         if (!ItemSelectBigSENot_Flag) {
-            SoundManager.Instance.PlaySE (0);
+            SoundManager.Instance.PlaySE (SE_CLICK);
         }
         ItemSelectBigSENot_Flag = false;
         // -1 marks that no item is enlarged.
