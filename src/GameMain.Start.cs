@@ -316,7 +316,7 @@ public partial class GameMain : MonoBehaviour
         UIObj.GetComponent<StartOptions>().EndingFlag1 = false;
         UIObj.GetComponent<StartOptions>().EndingFlag2 = false;
 
-        for (int m = 0; m < 6; m++)
+        for (int m = 0; m < ITEM_MAX; m++)
         {
 
             GameObject.Find("itemget" + m).GetComponent<Item_Number>().SetItem(1);
@@ -324,7 +324,7 @@ public partial class GameMain : MonoBehaviour
 
         }
 
-        for (int m = 0; m < 6; m++)
+        for (int m = 0; m < ITEM_MAX; m++)
         {
             //取得アイテムフラグを0にして未取得状態にする
             ItemGet_Flag[m] = 0;
@@ -336,7 +336,7 @@ public partial class GameMain : MonoBehaviour
 
         }
 
-        for (int m = 0; m < 43; m++)
+        for (int m = 0; m <= VIEW_MAX; m++)
         {
             //ビュー画像表示を切る
             Views[m] = GameObject.Find("view_" + m);

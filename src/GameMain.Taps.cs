@@ -2880,7 +2880,7 @@ public partial class GameMain : MonoBehaviour {
 						{
 							for (var i=0;i<colliderArr.Length;i++)
 							{
-								for (var o=0;o<6;o++)
+								for (var o=0;o<ITEM_MAX;o++)
 								{
 									if(o == ItemSelectBig_Flag && colliderArr[i].name == "itemget"+o)
                     				{
@@ -2901,7 +2901,7 @@ public partial class GameMain : MonoBehaviour {
 						{
 							for (var i=0;i<colliderArr.Length;i++)
 							{
-								for (var o=0;o<6;o++)
+								for (var o=0;o<ITEM_MAX;o++)
 								{
 									if(colliderArr[i].name == "itemget"+o)
                     				{

@@ -144,7 +144,7 @@ public partial class GameMain : MonoBehaviour
             cam.rect = new Rect(0, (1.0f - range) / 2, 1, range);
         }
 
-        for (int i=0; i<6; i=i+1)
+        for (int i=0; i<ITEM_MAX; i=i+1)
         {
             if (ItemGet_Flag[i] == 1)
             {

@@ -423,7 +423,7 @@ public partial class GameMain : MonoBehaviour {
     /// </summary>
     void Change_ViewSpot(int odd_ViewSpot)
     {
-        for ( int i = 0; i <= 42; i ++ )
+        for ( int i = 0; i <= VIEW_MAX; i ++ )
         {
             Views[i].GetComponent<Transform>().gameObject.SetActive(false);
         }
@@ -544,7 +544,7 @@ public partial class GameMain : MonoBehaviour {
                     SoundManager.Instance.PlaySE (SE_ITEMSELECT);
                     Debug.Log("アイテム拡大中の選択アイテム:" + ItemSelect_Flag);
                     // Unselected slots are dimmed to 37% alpha.
-                    for (int i = 0; i<6; i++){
+                    for (int i = 0; i<ITEM_MAX; i++){
                         ItemGets[i].GetComponent<SpriteRenderer>().color=new Color(1.0f, 1.0f, 1.0f, 0.37f);
                     }
                     ItemGets[IG_Flag].GetComponent<SpriteRenderer>().color=new Color(1.0f, 1.0f, 1.0f, 1f);
@@ -575,7 +575,7 @@ public partial class GameMain : MonoBehaviour {
                     ItemSelect_Flag=IG_Flag;
                     SoundManager.Instance.PlaySE (SE_ITEMSELECT);
                     Debug.Log("選択アイテム:" + ItemSelect_Flag);
-                    for (int i = 0; i<6; i++){
+                    for (int i = 0; i<ITEM_MAX; i++){
                         ItemGets[i].GetComponent<SpriteRenderer>().color=new Color(1.0f, 1.0f, 1.0f, 0.37f);
                     }
                     ItemGets[IG_Flag].GetComponent<SpriteRenderer>().color=new Color(1.0f, 1.0f, 1.0f, 1f);
@@ -597,7 +597,7 @@ public partial class GameMain : MonoBehaviour {
             SoundManager.Instance.PlaySE (SE_CLICK);
         }
 
-        for (int i = 0; i<6; i++){
+        for (int i = 0; i<ITEM_MAX; i++){
             ItemGets[i].GetComponent<SpriteRenderer>().color=new Color(1.0f, 1.0f, 1.0f, 0.37f);
         }
         ItemGets[IG_Flag].GetComponent<SpriteRenderer>().color=new Color(1.0f, 1.0f, 1.0f, 1f);
@@ -636,7 +636,7 @@ public partial class GameMain : MonoBehaviour {
             ItemGets[IG_Flag].GetComponent<Transform>().localScale = Odd_ItemGets_Scale;
             // Restores the bar's sorting order of 40 after the 18 used while enlarged.
             ItemGets[IG_Flag].GetComponent<Renderer>().sortingOrder = 40;
-            for (int i = 0; i<6; i++){
+            for (int i = 0; i<ITEM_MAX; i++){
                 ItemGets[i].GetComponent<SpriteRenderer>().color=new Color(1.0f, 1.0f, 1.0f, 0.37f);
             }
             ItemGets[IG_Flag].GetComponent<SpriteRenderer>().color=new Color(1.0f, 1.0f, 1.0f, 1f);
