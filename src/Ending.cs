@@ -183,11 +183,11 @@ public class Ending : MonoBehaviour
 	void OnEnable()
 	{
 		// イベントにリスナーを登録する
-		TouchManager.Instance.Drag += new System.EventHandler<CustomInputEventArgs>(OnSwipe);
-		TouchManager.Instance.TouchStart += new System.EventHandler<CustomInputEventArgs>(OnTouchStart);
-		TouchManager.Instance.TouchEnd += new System.EventHandler<CustomInputEventArgs>(OnTouchEnd);
-		TouchManager.Instance.FlickStart += new System.EventHandler<FlickEventArgs>(OnFlickStart);
-		TouchManager.Instance.FlickComplete += new System.EventHandler<FlickEventArgs>(OnFlickComplete);
+		TouchManager.Instance.Drag += OnSwipe;
+		TouchManager.Instance.TouchStart += OnTouchStart;
+		TouchManager.Instance.TouchEnd += OnTouchEnd;
+		TouchManager.Instance.FlickStart += OnFlickStart;
+		TouchManager.Instance.FlickComplete += OnFlickComplete;
 	}
 
 	void OnDisable()
@@ -196,11 +196,11 @@ public class Ending : MonoBehaviour
 		// TouchManager 破棄済み＆アプリ終了中の場合は登録解除を行わない
 		if (TouchManager.Instance != null)
 		{
-			TouchManager.Instance.Drag -= new System.EventHandler<CustomInputEventArgs>(OnSwipe);
-			TouchManager.Instance.TouchStart -= new System.EventHandler<CustomInputEventArgs>(OnTouchStart);
-			TouchManager.Instance.TouchEnd -= new System.EventHandler<CustomInputEventArgs>(OnTouchEnd);
-			TouchManager.Instance.FlickStart -= new System.EventHandler<FlickEventArgs>(OnFlickStart);
-			TouchManager.Instance.FlickComplete -= new System.EventHandler<FlickEventArgs>(OnFlickComplete);
+			TouchManager.Instance.Drag -= OnSwipe;
+			TouchManager.Instance.TouchStart -= OnTouchStart;
+			TouchManager.Instance.TouchEnd -= OnTouchEnd;
+			TouchManager.Instance.FlickStart -= OnFlickStart;
+			TouchManager.Instance.FlickComplete -= OnFlickComplete;
 		}
 	}
 

@@ -117,7 +117,7 @@ public partial class GameMain : MonoBehaviour
         }
 
         // 画面のアスペクト比
-        float baseAspect = (float)Screen.height / (float)Screen.width;
+        float baseAspect = (float)Screen.height / Screen.width;
 
         // 最大化するとどれぐらいの倍率になるか。
         float cameraAspect = cam_height / cam_width;

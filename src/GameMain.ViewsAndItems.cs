@@ -494,7 +494,7 @@ public partial class GameMain : MonoBehaviour {
     void ViewSwitching_Touch ( string S )
     {
         // Bottom jumps straight to view 0 and leaves ViewReturn and ViewReturn2 as they were.
-        if (S.ToString() == "Bottom") {
+        if (S == "Bottom") {
             Debug.Log ("aaa");
             ViewSpot = 0;
             SoundManager.Instance.PlaySE (SE_VIEWCHANGE);
