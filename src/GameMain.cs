@@ -379,12 +379,9 @@ public partial class GameMain : MonoBehaviour
 		}
 	}
 
-    private static Dictionary<string, int> bd;
-	
     public void DateSave()
     {
-        bool box = true;
-        PlayerPrefs.SetInt("VolumeSave_Flag", Convert.ToInt32(box));
+        PlayerPrefs.SetInt("VolumeSave_Flag", Convert.ToInt32(true));
         PlayerPrefs.SetFloat("volume_BGM", SoundManager.Instance.volume.BGM);
         PlayerPrefs.SetFloat("volume_SE", SoundManager.Instance.volume.SE);
 
