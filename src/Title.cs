@@ -578,7 +578,7 @@ public class Title : MonoBehaviour
 
 
 		//プレイヤー端末の横と縦の比率
-		float targetAspect = (float)Screen.height / (float)Screen.width;
+		float targetAspect = (float)Screen.height / Screen.width;
 
 		//素材比率
 		float MaterialAspect = cam_height / cam_width;
@@ -590,20 +590,20 @@ public class Title : MonoBehaviour
 			// Screen is wider than 2:3, so it is pillarboxed. Example: for 1536x2048, the factor
 			// is 960/2048 = 0.46875 and the width is 640/(1536*0.46875) ≈ 0.889, centred at x ≈
 			// 0.056.
-			float StandardParameter = cam_height / Screen.height;
-			float MemoryAspect = cam_width / (Screen.width * StandardParameter);
-			cam.rect = new Rect((1f - MemoryAspect) / 2f, 0f, MemoryAspect, 1f);
+			float scale = cam_height / Screen.height;
+			float range = cam_width / (Screen.width * scale);
+			cam.rect = new Rect((1f - range) / 2f, 0f, range, 1f);
 		}
 		else
 		{
 			// Screen is as tall as 2:3 or taller, so it is letterboxed. Example: for 1080x1920,
 			// the factor is 640/1080 ≈ 0.593 and the height is 960/(1920*0.593) = 0.84375, centred
 			// at y ≈ 0.078.
-			float StandardParameter = cam_width / Screen.width;
-			float MemoryAspect = cam_height / (Screen.height * StandardParameter);
+			float scale = cam_width / Screen.width;
+			float range = cam_height / (Screen.height * scale);
 			// Because this runs every frame, a change in resolution or orientation is picked up
 			// without a restart.
-			cam.rect = new Rect(0f, (1f - MemoryAspect) / 2f, 1f, MemoryAspect);
+			cam.rect = new Rect(0f, (1f - range) / 2f, 1f, range);
 		}
 	}
 
